@@ -23,7 +23,7 @@ namespace NewCRICS
                     options.CollectionAge = TimeSpan.FromMinutes(10);
                     options.DeactivationTimeout = TimeSpan.FromMinutes(10);
                 });
-                ooo.Configure<SchedulingOptions>(options =>
+                ooo.Configure<Orleans.Configuration.SchedulingOptions>(options =>
                 {
                     options.MaxPendingWorkItemsSoftLimit = 10000;
                     options.DelayWarningThreshold = TimeSpan.FromSeconds(5);
@@ -43,7 +43,9 @@ namespace NewCRICS
                         AbortOnConnectFail = false,
                     };
                 });
-
+                // The grains ask for this stream provider by name when they activate.
+                ooo.AddMemoryStreams("StreamProvider");
+                ooo.AddMemoryGrainStorage("PubSubStore");
 
 
             });

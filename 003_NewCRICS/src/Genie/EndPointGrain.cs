@@ -223,7 +223,7 @@ namespace NewCRICS.Genie
             // The grain key is the endpoint and also serves as the host number for cache reads and
             // writes.
             string endpoint = this.GetPrimaryKeyString();
-            var streamProvider = this.GetStreamProvider("");
+            var streamProvider = this.GetStreamProvider("StreamProvider");
             StreamId streamId = StreamId.Create("ns", Guid.NewGuid().ToString());
 
 

@@ -1,3 +1,5 @@
+using Common.Cache;
+using FASTER.core;
 using Quartz;
 
 namespace NewCRICS.Jobs
@@ -11,7 +13,7 @@ namespace NewCRICS.Jobs
         {
             try
             {
-              
+                await Cache.store.TakeFullCheckpointAsync(CheckpointType.FoldOver);
             }
             catch (Exception)
             {

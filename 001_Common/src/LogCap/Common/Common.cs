@@ -55,7 +55,7 @@ namespace LogCap.Common
 
                 // Local time with milliseconds, e.g. "09:05:03.042" for the time part.
                 string timestamp1 = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
-                string data = "";
+                var data = new { MyCommandType, hotel_code, host_id, roomnumber, hostnumber, WWW_IP, WWW_Port, lan_ip, lan_port, mac, send_or_receive, dataHex, timestamp1 };
                 string json = JsonConvert.SerializeObject(data);
 
                 // Topic and payload are sent as form parameters of a POST to the root path of the
