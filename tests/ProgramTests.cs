@@ -5,6 +5,8 @@ using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
+// One after another: the silo's ports are fixed, and the CacheSave test reads the store's version,
+// which the started Program's own Quartz job would move too.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace NewCRICS.Tests
