@@ -10,14 +10,12 @@ namespace NewCRICS.Tests
         [Fact]
         public async Task CacheSave_TakesCheckpoint()
         {
-            // SetCache finishes once a checkpoint has committed the value.
-            var set = Cache.SetCache("CacheSave:" + Guid.NewGuid().ToString("N"), new MyData_Cache { Version = "1A" });
-            long before = Cache.store.CurrentVersion;
+            await Cache.SetCache("CacheSave:" + Guid.NewGuid().ToString("N"), new MyData_Cache { Version = "1A" });
+            long before = Cache.store.LastCheckpointedVersion;
 
             await new CacheSave().Execute(null!);
 
-            Assert.True(Cache.store.CurrentVersion > before);
-            await set.WaitAsync(TimeSpan.FromSeconds(10));
+            Assert.True(Cache.store.LastCheckpointedVersion > before);
         }
 
         [Fact]

@@ -58,9 +58,10 @@ namespace NewCRICS.Tests
             Assert.Equal(4, cache.PMS_RoomStatus.PMSStatus);
             Assert.Equal(5, cache.TanDaRen.CarbonVIP_Status);
 
-            // A packet too short to slice and a command that is not parsed both leave no entry.
+            // A packet too short to slice fails to the caller, and it and a command that is not
+            // parsed both leave no entry.
             string shortKey = "127.0.0.1:" + Guid.NewGuid().ToString("N");
-            await TongXin(shortKey, Packet(0x34, [])[..16]);
+            await Assert.ThrowsAsync<ArgumentOutOfRangeException>(() => TongXin(shortKey, Packet(0x34, [])[..16]));
             Assert.Null(await Cache.GetCache(shortKey));
 
             string otherKey = "127.0.0.1:" + Guid.NewGuid().ToString("N");

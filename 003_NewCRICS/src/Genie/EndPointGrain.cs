@@ -68,7 +68,7 @@ namespace NewCRICS.Genie
                         // Only 0x34 is parsed. The cache is changed in place, then written back
                         // under the host number.
                         ParseDeviceReport(byte_data, _cache, HostNumber);
-                        Cache.SetCache(HostNumber, _cache);
+                        await Cache.SetCache(HostNumber, _cache);
                         break;
                     case 0x35:
                         break;
@@ -80,6 +80,7 @@ namespace NewCRICS.Genie
             }
             catch (Exception)
             {
+                throw;
             }
             await ValueTask.CompletedTask;
         }
@@ -192,15 +193,20 @@ namespace NewCRICS.Genie
 
                             byte deviceDataLength = binaryReader.ReadByte();
                             int deviceLength = Convert.ToInt32(deviceDataLength);
-                            // Exactly 2 data bytes are read whatever the length byte says, so the
-                            // next header lines up only when that length is 2.
-                            byte[] deviceData = binaryReader.ReadBytes(2);
+                            // All the data bytes are read, so the next header lines up; the first 2
+                            // hold the value.
+                            byte[] deviceData = binaryReader.ReadBytes(deviceLength).Take(2).ToArray();
 
                             // Reversed so a big-endian wire value reads correctly on a
                             // little-endian host, e.g. bytes 00 3C give 60.
                             deviceData = deviceData.Reverse().ToArray();
 
                             ushort NoiseDb = BitConverter.ToUInt16(deviceData, 0);
+                        }
+                        else
+                        {
+                            // Other devices are not parsed: their length byte and data are skipped.
+                            binaryReader.ReadBytes(binaryReader.ReadByte());
                         }
 
                     }

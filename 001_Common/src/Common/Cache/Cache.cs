@@ -88,9 +88,10 @@ namespace Common.Cache
             if (isexits)
             {
                 TakeSession.Upsert(ref Key, ref ValueData);
+                // Waits until this session's pending operations finish; only then does the session
+                // go back to the bag, so no other caller uses it meanwhile.
+                await TakeSession.CompletePendingAsync();
                 _sessions.Add(TakeSession);
-                // Passing true waits until this session's pending operations finish.
-                await TakeSession.CompletePendingAsync(true);
             }
             else
             {
@@ -110,17 +111,17 @@ namespace Common.Cache
             bool isexits = _sessions.TryTake(out var TakeSession);
             if (isexits)
             {
-                _sessions.Add(TakeSession);
                 TakeSession.Refresh();
                 var (status, o) = (await TakeSession.ReadAsync(ref Key)).Complete();
+                _sessions.Add(TakeSession);
                 output = o;
             }
             else
             {
                 //当会话池为空时就快速创建一个新的会话
                 var newSession = store.NewSession(new SimpleFunctions<string, MyData_Cache>());
-                _sessions.Add(newSession);
                 var (status, o) = (await newSession.ReadAsync(ref Key)).Complete();
+                _sessions.Add(newSession);
                 output = o;
             }
 

@@ -197,12 +197,12 @@ namespace LogCap.Common
                 monitor_server_ip = Configuration.GetSection("monitor_server_ip").Value;
 
                 int pp = 3339;
-                int.TryParse(Configuration.GetSection("monitor_server_port").Value, out pp);
+                if (int.TryParse(Configuration.GetSection("monitor_server_port").Value, out int port)) pp = port;
                 monitor_server_port = pp;
 
                 MQTT_ServerIP= Configuration.GetSection("MQTT_ServerIP").Value;
                 int MqttPort = 1883;
-                int.TryParse(Configuration.GetSection("MQTT_ServerPort").Value, out MqttPort);
+                if (int.TryParse(Configuration.GetSection("MQTT_ServerPort").Value, out int mqttPort)) MqttPort = mqttPort;
                 MQTT_ServerPort = MqttPort;
                 CRICS_URL = Configuration.GetSection("CRICS_URL").Value;
                 MQTT_User = Configuration.GetSection("MQTT_User").Value;
