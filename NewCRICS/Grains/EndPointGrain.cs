@@ -8,7 +8,7 @@ using Orleans.Runtime;
 using Orleans.Streams;
 using System.Collections;
 
-namespace NewCRICS.Genie
+namespace NewCRICS.Grains
 {
     /// <summary>
     /// One grain per control unit, keyed by its endpoint string, which holds that unit's cache in
