@@ -14,28 +14,28 @@ namespace NewCRICS
         {
             var builder = WebApplication.CreateBuilder(args);
 
-            builder.Host.UseOrleans(static ooo =>
+            builder.Host.UseOrleans(static siloBuilder =>
             {
-                ooo.Configure<GrainCollectionOptions>(options =>
+                siloBuilder.Configure<GrainCollectionOptions>(options =>
                 {
                     // Grains idle for ten minutes are deactivated; the next packet for that unit
                     // reactivates the grain and reloads its cache from Cache.
                     options.CollectionAge = TimeSpan.FromMinutes(10);
                     options.DeactivationTimeout = TimeSpan.FromMinutes(10);
                 });
-                ooo.Configure<Orleans.Configuration.SchedulingOptions>(options =>
+                siloBuilder.Configure<Orleans.Configuration.SchedulingOptions>(options =>
                 {
                     options.MaxPendingWorkItemsSoftLimit = 10000;
                     options.DelayWarningThreshold = TimeSpan.FromSeconds(5);
                 });
                 // Single-silo local cluster on silo port 11111 and gateway port 30000, with
                 // cluster id and service id "dev".
-                ooo.UseLocalhostClustering(11111, 30000, null, "dev", "dev");
+                siloBuilder.UseLocalhostClustering(11111, 30000, null, "dev", "dev");
 
                 // Grains must refer to this storage by the exact name "RedisStorage". With
                 // AbortOnConnectFail off, startup goes on while Redis is unreachable and the
                 // client keeps retrying.
-                ooo.AddRedisGrainStorage("RedisStorage", options =>
+                siloBuilder.AddRedisGrainStorage("RedisStorage", options =>
                 {
                     options.ConfigurationOptions = new ConfigurationOptions()
                     {
@@ -44,8 +44,8 @@ namespace NewCRICS
                     };
                 });
                 // The grains ask for this stream provider by name when they activate.
-                ooo.AddMemoryStreams("StreamProvider");
-                ooo.AddMemoryGrainStorage("PubSubStore");
+                siloBuilder.AddMemoryStreams("StreamProvider");
+                siloBuilder.AddMemoryGrainStorage("PubSubStore");
 
 
             });
