@@ -4,7 +4,6 @@ using FASTER.core;
 using System.Collections.Concurrent;
 using System.Timers;
 using CommonEntity.CacheEntity;
-using FASTER.core;
 
 namespace Common.Cache
 {
@@ -84,8 +83,7 @@ namespace Common.Cache
 
         public static async Task SetCache(string Key, MyData_Cache ValueData)
         {
-            bool isexits = _sessions.TryTake(out var TakeSession);
-            if (isexits)
+            if (_sessions.TryTake(out var TakeSession))
             {
                 TakeSession.Upsert(ref Key, ref ValueData);
                 // Waits until this session's pending operations finish; only then does the session
@@ -98,7 +96,7 @@ namespace Common.Cache
                 // When the pool is empty, a new session is created and kept, so the bag can grow
                 // beyond five.
                 var newSession = store.NewSession(new SimpleFunctions<string, MyData_Cache>());
-                var upsertStatus = newSession.Upsert(ref Key, ref ValueData);
+                newSession.Upsert(ref Key, ref ValueData);
                 _sessions.Add(newSession);
 
             }
@@ -108,8 +106,7 @@ namespace Common.Cache
         public static async Task<MyData_Cache> GetCache(string Key)
         {
             MyData_Cache output = null;
-            bool isexits = _sessions.TryTake(out var TakeSession);
-            if (isexits)
+            if (_sessions.TryTake(out var TakeSession))
             {
                 TakeSession.Refresh();
                 var (status, o) = (await TakeSession.ReadAsync(ref Key)).Complete();
