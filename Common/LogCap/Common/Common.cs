@@ -43,7 +43,7 @@ namespace LogCap.Common
         /// <summary>
         /// One client is reused for every report, with the configured URL as its base.
         /// </summary>
-        public static RestClient client1 = new RestClient(debug_log_report_url);
+        public static RestClient client = new RestClient(debug_log_report_url);
         /// <summary>
         /// Callers cannot await this method or see its failures. Errors are caught and only written
         /// to the console.
@@ -60,10 +60,10 @@ namespace LogCap.Common
 
                 // Topic and payload are sent as form parameters of a POST to the root path of the
                 // base URL.
-                var request1 = new RestRequest("/", Method.Post);
-                request1.AddParameter("topic", debug_log_report_mqtt_topic);
-                request1.AddParameter("payload", json);
-                var response1 = await client1.ExecuteAsync(request1);
+                var request = new RestRequest("/", Method.Post);
+                request.AddParameter("topic", debug_log_report_mqtt_topic);
+                request.AddParameter("payload", json);
+                await client.ExecuteAsync(request);
                 Console.WriteLine("当前时间为："+ timestamp1 +" Data: " + dataHex);
 
             }
@@ -196,14 +196,12 @@ namespace LogCap.Common
                 get_debug_log_report_mqtt_topic = Configuration.GetSection("debug_log_report_mqtt_topic").Value;
                 monitor_server_ip = Configuration.GetSection("monitor_server_ip").Value;
 
-                int pp = 3339;
-                if (int.TryParse(Configuration.GetSection("monitor_server_port").Value, out int port)) pp = port;
-                monitor_server_port = pp;
+                monitor_server_port = 3339;
+                if (int.TryParse(Configuration.GetSection("monitor_server_port").Value, out int port)) monitor_server_port = port;
 
                 MQTT_ServerIP= Configuration.GetSection("MQTT_ServerIP").Value;
-                int MqttPort = 1883;
-                if (int.TryParse(Configuration.GetSection("MQTT_ServerPort").Value, out int mqttPort)) MqttPort = mqttPort;
-                MQTT_ServerPort = MqttPort;
+                MQTT_ServerPort = 1883;
+                if (int.TryParse(Configuration.GetSection("MQTT_ServerPort").Value, out int mqttPort)) MQTT_ServerPort = mqttPort;
                 CRICS_URL = Configuration.GetSection("CRICS_URL").Value;
                 MQTT_User = Configuration.GetSection("MQTT_User").Value;
                 // The password is read from the key MQTT_PWD.
