@@ -14,8 +14,7 @@ namespace NewCRICS.Grains
     /// One grain per control unit, keyed by its endpoint string, which holds that unit's cache in
     /// memory between packets.
     /// </summary>
-    public class EndPointGrain(
-        ) : Grain, IDataTran
+    public class EndPointGrain : Grain, IDataTran
     {
 
 
@@ -27,62 +26,54 @@ namespace NewCRICS.Grains
         /// </summary>
         public async ValueTask TongXin(RCU_UDPData_With_String data)
         {
-            try
+            var hexdata = data.data;
+            string endpoint = data.endpoint;
+            string hostnum = data.hostnum;
+            long? timestamp = data.currenttimestamp;
+
+           
+
+            byte[] header = hexdata[0..2];
+
+            //长度，默认是前后6位
+            byte[] len = hexdata[2..4];
+
+            //固定
+            byte[] guding = hexdata[4..8];
+
+            //命令
+            byte cmd = hexdata[8];
+
+            byte[] frame = hexdata[9..11];
+
+
+            byte[] hotel_code = hexdata[11..13];
+
+            byte[] mac = hexdata[13..15];
+            // The payload runs from offset 15 up to the CRC. For example, a 40-byte packet
+            // gives 23 payload bytes (15..38).
+            byte[] byte_data = hexdata[15..^2];
+            byte[] crc = hexdata[^2..];
+
+            switch (cmd)
             {
-                var hexdata = data.data;
-                string endpoint = data.endpoint;
-                string hostnum = data.hostnum;
-                long? timestamp = data.currenttimestamp;
-
-               
-
-                byte[] header = hexdata[0..2];
-
-                //长度，默认是前后6位
-                byte[] len = hexdata[2..4];
-
-                //固定
-                byte[] guding = hexdata[4..8];
-
-                //命令
-                byte cmd = hexdata[8];
-
-                byte[] frame1 = hexdata[9..11];
-
-
-                byte[] hotel_code = hexdata[11..13];
-
-                byte[] mac = hexdata[13..15];
-                // The payload runs from offset 15 up to the CRC. For example, a 40-byte packet
-                // gives 23 payload bytes (15..38).
-                byte[] byte_data = hexdata[15..^2];
-                byte[] crc = hexdata[^2..];
-
-                switch (cmd)
-                {
-                    case 0x32:
-                        break;
-                    case 0x33:
-                        break;
-                    case 0x34:
-                        // Only 0x34 is parsed. The cache is changed in place, then written back
-                        // under the host number.
-                        ParseDeviceReport(byte_data, _cache, HostNumber);
-                        await Cache.SetCache(HostNumber, _cache);
-                        break;
-                    case 0x35:
-                        break;
-                    case 0x36:
-                        break;
-                    default:
-                        break;
-                }
+                case 0x32:
+                    break;
+                case 0x33:
+                    break;
+                case 0x34:
+                    // Only 0x34 is parsed. The cache is changed in place, then written back
+                    // under the host number.
+                    ParseDeviceReport(byte_data, _cache, HostNumber);
+                    await Cache.SetCache(HostNumber, _cache);
+                    break;
+                case 0x35:
+                    break;
+                case 0x36:
+                    break;
+                default:
+                    break;
             }
-            catch (Exception)
-            {
-                throw;
-            }
-            await ValueTask.CompletedTask;
         }
 
 
@@ -137,15 +128,12 @@ namespace NewCRICS.Grains
                     byte pmstatus = binaryReader.ReadByte();
                     cache.PMS_RoomStatus.PMSStatus = pmstatus;
 
-                    bool isOk = true;
-
                     byte CO2Status = binaryReader.ReadByte();
-                    cache.TanDaRen.CarbonVIP_Status = (int)CO2Status;
+                    cache.TanDaRen.CarbonVIP_Status = CO2Status;
 
-                    byte devicelenth = binaryReader.ReadByte();
-                    int Count = devicelenth;
+                    byte deviceCount = binaryReader.ReadByte();
 
-                    for (int i = 0; i < Count; i++)
+                    for (int i = 0; i < deviceCount; i++)
                     {
                         // A truncated device list yields a short header, and indexing it then
                         // throws.
@@ -159,11 +147,10 @@ namespace NewCRICS.Grains
                             string address_str = DeviceConvert.Convert_To_Address(deviceheader);
 
                             byte deviceDataLength = binaryReader.ReadByte();
-                            int deviceLength = Convert.ToInt32(deviceDataLength);
 
-                            byte[] deviceData = binaryReader.ReadBytes(deviceLength);
+                            byte[] deviceData = binaryReader.ReadBytes(deviceDataLength);
 
-                            // Take and Skip return fewer bytes if deviceLength is short, and
+                            // Take and Skip return fewer bytes if deviceDataLength is short, and
                             // BitConverter then throws on the short array.
                             byte[] HumInt = deviceData.Take(2).ToArray();
                             byte[] HumFra = deviceData.Skip(2).Take(2).ToArray();
@@ -192,10 +179,9 @@ namespace NewCRICS.Grains
                             string address_str = DeviceConvert.Convert_To_Address(deviceheader);
 
                             byte deviceDataLength = binaryReader.ReadByte();
-                            int deviceLength = Convert.ToInt32(deviceDataLength);
                             // All the data bytes are read, so the next header lines up; the first 2
                             // hold the value.
-                            byte[] deviceData = binaryReader.ReadBytes(deviceLength).Take(2).ToArray();
+                            byte[] deviceData = binaryReader.ReadBytes(deviceDataLength).Take(2).ToArray();
 
                             // Reversed so a big-endian wire value reads correctly on a
                             // little-endian host, e.g. bytes 00 3C give 60.
