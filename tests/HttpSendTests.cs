@@ -25,8 +25,8 @@ namespace NewCRICS.Tests
             Assert.Equal("debug_log_report", form["topic"]);
             var payload = JObject.Parse(form["payload"]!);
             Assert.Equal(1001, (long)payload["hotel_code"]!);
-            Assert.Equal("8808", (string?)payload["roomnumber"]);
-            Assert.Equal("AA55340A", (string?)payload["dataHex"]);
+            Assert.Equal("8808", (string)payload["roomnumber"]);
+            Assert.Equal("AA55340A", (string)payload["dataHex"]);
         }
     }
 }
